@@ -13,30 +13,30 @@ namespace brimeNia
 	{
 		private string path;
 
-		public IniFile(string INIPath)
+		public IniFile(string filepath)
 		{
-			path = INIPath;
+			path = filepath;
 		}
 
-        public void IniWriteValue(string Section, string Key, string Value)
+        public void IniWriteValue(string section, string key, string value)
         {
             List<string> lines = new List<string>();
             if(File.Exists(path))
             {
                 lines.AddRange(File.ReadAllLines(path));
             }
-            int sectionLine = FindSection(lines, Section);
+            int sectionLine = FindSection(lines, section);
             if(sectionLine < 0)
             {
-                lines.Add("[" + Section + "]");
-                lines.Add(Key + "=" + Value);
+                lines.Add("[" + section + "]");
+                lines.Add(key + "=" + value);
             }
             else
             {
-                int keyLine = FindKey(lines, sectionLine, Key);
+                int keyLine = FindKey(lines, sectionLine, key);
                 if(keyLine >= 0)
                 {
-                    lines[keyLine] = Key + "=" + Value;
+                    lines[keyLine] = key + "=" + value;
                 }
                 else
                 {
@@ -49,20 +49,20 @@ namespace brimeNia
                             last = i;
                         }
                     }
-                    lines.Insert(last + 1, Key + "=" + Value);
+                    lines.Insert(last + 1, key + "=" + value);
                 }
             }
             File.WriteAllLines(path, lines.ToArray());
         }
 
-        public string IniReadValue(string Section, string Key)
+        public string IniReadValue(string section, string key)
         {
             if(!File.Exists(path))
             {
                 return "";
             }
             List<string> lines = new List<string>(File.ReadAllLines(path));
-            int keyLine = FindKey(lines, FindSection(lines, Section), Key);
+            int keyLine = FindKey(lines, FindSection(lines, section), key);
             if(keyLine < 0)
             {
                 return "";
@@ -77,11 +77,11 @@ namespace brimeNia
             return line.StartsWith("[") && line.EndsWith("]");
         }
 
-        private static int FindSection(List<string> lines, string Section)
+        private static int FindSection(List<string> lines, string section)
         {
             for(int i = 0; i < lines.Count; i++)
             {
-                if(IsSection(lines[i]) && String.Equals(lines[i].Trim().Trim('[', ']').Trim(), Section, StringComparison.OrdinalIgnoreCase))
+                if(IsSection(lines[i]) && String.Equals(lines[i].Trim().Trim('[', ']').Trim(), section, StringComparison.OrdinalIgnoreCase))
                 {
                     return i;
                 }
@@ -90,9 +90,9 @@ namespace brimeNia
         }
 
         /// <summary>
-        /// The line of Key inside the section that starts at sectionLine, or -1.
+        /// The line of key inside the section that starts at sectionLine, or -1.
         /// </summary>
-        private static int FindKey(List<string> lines, int sectionLine, string Key)
+        private static int FindKey(List<string> lines, int sectionLine, string key)
         {
             if(sectionLine < 0)
             {
@@ -101,7 +101,7 @@ namespace brimeNia
             for(int i = sectionLine + 1; i < lines.Count && !IsSection(lines[i]); i++)
             {
                 int equals = lines[i].IndexOf('=');
-                if(equals > 0 && String.Equals(lines[i].Substring(0, equals).Trim(), Key, StringComparison.OrdinalIgnoreCase))
+                if(equals > 0 && String.Equals(lines[i].Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase))
                 {
                     return i;
                 }
