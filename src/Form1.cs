@@ -2499,12 +2499,14 @@ namespace brimeNia
         {
             AboutBox about = new AboutBox();
             about.ShowDialog();
+            about.Dispose();
         }
 
         private void settings_btn_Click(object sender, System.EventArgs e)
         {
             UserSettings sett = new UserSettings();
             sett.ShowDialog();
+            sett.Dispose();
         }
 	}
 }
