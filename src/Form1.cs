@@ -1387,11 +1387,8 @@ namespace brimeNia
         {
             if(activate1.Checked)
             {
-                string tmp = ent1.Text;
-                keyb1.text = tmp;
-                object obj = hotkey1.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb1.AssignKey(tmp2);
+                keyb1.text = ent1.Text;
+                keyb1.AssignKey(hotkey1.SelectedItem.ToString());
                 // A chained assignment, so both flags always receive the same value.
                 keyb1.PuesdoIsActive = keyb1.IsActive = true;
             }
@@ -1415,11 +1412,8 @@ namespace brimeNia
         {
             if(activate2.Checked)
             {
-                string tmp = ent2.Text;
-                keyb2.text = tmp;
-                object obj = hotkey2.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb2.AssignKey(tmp2);
+                keyb2.text = ent2.Text;
+                keyb2.AssignKey(hotkey2.SelectedItem.ToString());
                 keyb2.PuesdoIsActive = keyb2.IsActive = true;
             }
             else
@@ -1432,11 +1426,8 @@ namespace brimeNia
         {
             if(activate3.Checked)
             {
-                string tmp = ent3.Text;
-                keyb3.text = tmp;
-                object obj = hotkey3.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb3.AssignKey(tmp2);
+                keyb3.text = ent3.Text;
+                keyb3.AssignKey(hotkey3.SelectedItem.ToString());
                 keyb3.PuesdoIsActive = keyb3.IsActive = true;
             }
             else
@@ -1449,11 +1440,8 @@ namespace brimeNia
         {
             if(activate4.Checked)
             {
-                string tmp = ent4.Text;
-                keyb4.text = tmp;
-                object obj = hotkey4.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb4.AssignKey(tmp2);
+                keyb4.text = ent4.Text;
+                keyb4.AssignKey(hotkey4.SelectedItem.ToString());
                 keyb4.PuesdoIsActive = keyb4.IsActive = true;
             }
             else
@@ -1466,11 +1454,8 @@ namespace brimeNia
         {
             if(activate5.Checked)
             {
-                string tmp = ent5.Text;
-                keyb5.text = tmp;
-                object obj = hotkey5.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb5.AssignKey(tmp2);
+                keyb5.text = ent5.Text;
+                keyb5.AssignKey(hotkey5.SelectedItem.ToString());
                 keyb5.PuesdoIsActive = keyb5.IsActive = true;
             }
             else
@@ -1483,11 +1468,8 @@ namespace brimeNia
         {
             if(activate6.Checked)
             {
-                string tmp = ent6.Text;
-                keyb6.text = tmp;
-                object obj = hotkey6.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb6.AssignKey(tmp2);
+                keyb6.text = ent6.Text;
+                keyb6.AssignKey(hotkey6.SelectedItem.ToString());
                 keyb6.PuesdoIsActive = keyb6.IsActive = true;
             }
             else
@@ -1500,11 +1482,8 @@ namespace brimeNia
         {
             if(activate7.Checked)
             {
-                string tmp = ent7.Text;
-                keyb7.text = tmp;
-                object obj = hotkey7.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb7.AssignKey(tmp2);
+                keyb7.text = ent7.Text;
+                keyb7.AssignKey(hotkey7.SelectedItem.ToString());
                 keyb7.PuesdoIsActive = keyb7.IsActive = true;
             }
             else
@@ -1517,11 +1496,8 @@ namespace brimeNia
         {
             if(activate8.Checked)
             {
-                string tmp = ent8.Text;
-                keyb8.text = tmp;
-                object obj = hotkey8.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb8.AssignKey(tmp2);
+                keyb8.text = ent8.Text;
+                keyb8.AssignKey(hotkey8.SelectedItem.ToString());
                 keyb8.PuesdoIsActive = keyb8.IsActive = true;
             }
             else
@@ -1534,11 +1510,8 @@ namespace brimeNia
         {
             if(activate9.Checked)
             {
-                string tmp = ent9.Text;
-                keyb9.text = tmp;
-                object obj = hotkey9.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb9.AssignKey(tmp2);
+                keyb9.text = ent9.Text;
+                keyb9.AssignKey(hotkey9.SelectedItem.ToString());
                 keyb9.PuesdoIsActive = keyb9.IsActive = true;
             }
             else
@@ -1551,11 +1524,8 @@ namespace brimeNia
         {
             if(activate10.Checked)
             {
-                string tmp = ent10.Text;
-                keyb10.text = tmp;
-                object obj = hotkey10.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb10.AssignKey(tmp2);
+                keyb10.text = ent10.Text;
+                keyb10.AssignKey(hotkey10.SelectedItem.ToString());
                 keyb10.PuesdoIsActive = keyb10.IsActive = true;
             }
             else
@@ -1568,11 +1538,8 @@ namespace brimeNia
         {
             if(activate11.Checked)
             {
-                string tmp = ent11.Text;
-                keyb11.text = tmp;
-                object obj = hotkey11.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb11.AssignKey(tmp2);
+                keyb11.text = ent11.Text;
+                keyb11.AssignKey(hotkey11.SelectedItem.ToString());
                 keyb11.PuesdoIsActive = keyb11.IsActive = true;
             }
             else
@@ -1585,11 +1552,8 @@ namespace brimeNia
         {
             if(activate12.Checked)
             {
-                string tmp = ent12.Text;
-                keyb12.text = tmp;
-                object obj = hotkey12.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb12.AssignKey(tmp2);
+                keyb12.text = ent12.Text;
+                keyb12.AssignKey(hotkey12.SelectedItem.ToString());
                 keyb12.PuesdoIsActive = keyb12.IsActive = true;
             }
             else
@@ -1602,11 +1566,8 @@ namespace brimeNia
         {
             if(activate13.Checked)
             {
-                string tmp = ent13.Text;
-                keyb13.text = tmp;
-                object obj = hotkey13.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb13.AssignKey(tmp2);
+                keyb13.text = ent13.Text;
+                keyb13.AssignKey(hotkey13.SelectedItem.ToString());
                 keyb13.PuesdoIsActive = keyb13.IsActive = true;
             }
             else
@@ -1619,11 +1580,8 @@ namespace brimeNia
         {
             if(activate14.Checked)
             {
-                string tmp = ent14.Text;
-                keyb14.text = tmp;
-                object obj = hotkey14.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb14.AssignKey(tmp2);
+                keyb14.text = ent14.Text;
+                keyb14.AssignKey(hotkey14.SelectedItem.ToString());
                 keyb14.PuesdoIsActive = keyb14.IsActive = true;
             }
             else
@@ -1636,11 +1594,8 @@ namespace brimeNia
         {
             if(activate15.Checked)
             {
-                string tmp = ent15.Text;
-                keyb15.text = tmp;
-                object obj = hotkey15.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb15.AssignKey(tmp2);
+                keyb15.text = ent15.Text;
+                keyb15.AssignKey(hotkey15.SelectedItem.ToString());
                 keyb15.PuesdoIsActive = keyb15.IsActive = true;
             }
             else
@@ -1653,11 +1608,8 @@ namespace brimeNia
         {
             if(activate16.Checked)
             {
-                string tmp = ent16.Text;
-                keyb16.text = tmp;
-                object obj = hotkey16.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb16.AssignKey(tmp2);
+                keyb16.text = ent16.Text;
+                keyb16.AssignKey(hotkey16.SelectedItem.ToString());
                 keyb16.PuesdoIsActive = keyb16.IsActive = true;
             }
             else
@@ -1670,11 +1622,8 @@ namespace brimeNia
         {
             if(activate17.Checked)
             {
-                string tmp = ent17.Text;
-                keyb17.text = tmp;
-                object obj = hotkey17.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb17.AssignKey(tmp2);
+                keyb17.text = ent17.Text;
+                keyb17.AssignKey(hotkey17.SelectedItem.ToString());
                 keyb17.PuesdoIsActive = keyb17.IsActive = true;
             }
             else
@@ -1687,11 +1636,8 @@ namespace brimeNia
         {
             if(activate18.Checked)
             {
-                string tmp = ent18.Text;
-                keyb18.text = tmp;
-                object obj = hotkey18.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb18.AssignKey(tmp2);
+                keyb18.text = ent18.Text;
+                keyb18.AssignKey(hotkey18.SelectedItem.ToString());
                 keyb18.PuesdoIsActive = keyb18.IsActive = true;
             }
             else
@@ -1704,11 +1650,8 @@ namespace brimeNia
         {
             if(activate19.Checked)
             {
-                string tmp = ent19.Text;
-                keyb19.text = tmp;
-                object obj = hotkey19.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb19.AssignKey(tmp2);
+                keyb19.text = ent19.Text;
+                keyb19.AssignKey(hotkey19.SelectedItem.ToString());
                 keyb19.PuesdoIsActive = keyb19.IsActive = true;
             }
             else
@@ -1721,11 +1664,8 @@ namespace brimeNia
         {
             if(activate20.Checked)
             {
-                string tmp = ent20.Text;
-                keyb20.text = tmp;
-                object obj = hotkey20.SelectedItem;
-                string tmp2 = obj.ToString();
-                keyb20.AssignKey(tmp2);
+                keyb20.text = ent20.Text;
+                keyb20.AssignKey(hotkey20.SelectedItem.ToString());
                 keyb20.PuesdoIsActive = keyb20.IsActive = true;
             }
             else
@@ -1746,8 +1686,7 @@ namespace brimeNia
             {
                 activate1.Enabled = true;
             }
-            string tmp = hotkey1.SelectedItem.ToString();
-            keyb1.AssignKey(tmp);
+            keyb1.AssignKey(hotkey1.SelectedItem.ToString());
         }
 
         private void hotkey2_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1756,8 +1695,7 @@ namespace brimeNia
             {
                 activate2.Enabled = true;
             }
-            string tmp = hotkey2.SelectedItem.ToString();
-            keyb2.AssignKey(tmp);
+            keyb2.AssignKey(hotkey2.SelectedItem.ToString());
         }
 
         private void hotkey3_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1766,8 +1704,7 @@ namespace brimeNia
             {
                 activate3.Enabled = true;
             }
-            string tmp = hotkey3.SelectedItem.ToString();
-            keyb3.AssignKey(tmp);
+            keyb3.AssignKey(hotkey3.SelectedItem.ToString());
         }
 
         private void hotkey4_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1776,8 +1713,7 @@ namespace brimeNia
             {
                 activate4.Enabled = true;
             }
-            string tmp = hotkey4.SelectedItem.ToString();
-            keyb4.AssignKey(tmp);
+            keyb4.AssignKey(hotkey4.SelectedItem.ToString());
         }
 
         private void hotkey5_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1786,8 +1722,7 @@ namespace brimeNia
             {
                 activate5.Enabled = true;
             }
-            string tmp = hotkey5.SelectedItem.ToString();
-            keyb5.AssignKey(tmp);
+            keyb5.AssignKey(hotkey5.SelectedItem.ToString());
         }
 
         private void hotkey6_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1796,8 +1731,7 @@ namespace brimeNia
             {
                 activate6.Enabled = true;
             }
-            string tmp = hotkey6.SelectedItem.ToString();
-            keyb6.AssignKey(tmp);
+            keyb6.AssignKey(hotkey6.SelectedItem.ToString());
         }
 
         private void hotkey7_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1806,8 +1740,7 @@ namespace brimeNia
             {
                 activate7.Enabled = true;
             }
-            string tmp = hotkey7.SelectedItem.ToString();
-            keyb7.AssignKey(tmp);
+            keyb7.AssignKey(hotkey7.SelectedItem.ToString());
         }
 
         private void hotkey8_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1816,8 +1749,7 @@ namespace brimeNia
             {
                 activate8.Enabled = true;
             }
-            string tmp = hotkey8.SelectedItem.ToString();
-            keyb8.AssignKey(tmp);
+            keyb8.AssignKey(hotkey8.SelectedItem.ToString());
         }
 
         private void hotkey9_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1826,8 +1758,7 @@ namespace brimeNia
             {
                 activate9.Enabled = true;
             }
-            string tmp = hotkey9.SelectedItem.ToString();
-            keyb9.AssignKey(tmp);
+            keyb9.AssignKey(hotkey9.SelectedItem.ToString());
         }
 
         private void hotkey10_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1836,8 +1767,7 @@ namespace brimeNia
             {
                 activate10.Enabled = true;
             }
-            string tmp = hotkey10.SelectedItem.ToString();
-            keyb10.AssignKey(tmp);
+            keyb10.AssignKey(hotkey10.SelectedItem.ToString());
         }
 
         private void hotkey11_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1846,8 +1776,7 @@ namespace brimeNia
             {
                 activate11.Enabled = true;
             }
-            string tmp = hotkey11.SelectedItem.ToString();
-            keyb11.AssignKey(tmp);
+            keyb11.AssignKey(hotkey11.SelectedItem.ToString());
         }
 
         private void hotkey12_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1856,8 +1785,7 @@ namespace brimeNia
             {
                 activate12.Enabled = true;
             }
-            string tmp = hotkey12.SelectedItem.ToString();
-            keyb12.AssignKey(tmp);
+            keyb12.AssignKey(hotkey12.SelectedItem.ToString());
         }
 
         private void hotkey13_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1866,8 +1794,7 @@ namespace brimeNia
             {
                 activate13.Enabled = true;
             }
-            string tmp = hotkey13.SelectedItem.ToString();
-            keyb13.AssignKey(tmp);
+            keyb13.AssignKey(hotkey13.SelectedItem.ToString());
         }
 
         private void hotkey14_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1876,8 +1803,7 @@ namespace brimeNia
             {
                 activate14.Enabled = true;
             }
-            string tmp = hotkey14.SelectedItem.ToString();
-            keyb14.AssignKey(tmp);
+            keyb14.AssignKey(hotkey14.SelectedItem.ToString());
         }
 
         private void hotkey15_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1886,8 +1812,7 @@ namespace brimeNia
             {
                 activate15.Enabled = true;
             }
-            string tmp = hotkey15.SelectedItem.ToString();
-            keyb15.AssignKey(tmp);
+            keyb15.AssignKey(hotkey15.SelectedItem.ToString());
         }
 
         private void hotkey16_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1896,8 +1821,7 @@ namespace brimeNia
             {
                 activate16.Enabled = true;
             }
-            string tmp = hotkey16.SelectedItem.ToString();
-            keyb16.AssignKey(tmp);
+            keyb16.AssignKey(hotkey16.SelectedItem.ToString());
         }
 
         private void hotkey17_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1906,8 +1830,7 @@ namespace brimeNia
             {
                 activate17.Enabled = true;
             }
-            string tmp = hotkey17.SelectedItem.ToString();
-            keyb17.AssignKey(tmp);
+            keyb17.AssignKey(hotkey17.SelectedItem.ToString());
         }
 
         private void hotkey18_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1916,8 +1839,7 @@ namespace brimeNia
             {
                 activate18.Enabled = true;
             }
-            string tmp = hotkey18.SelectedItem.ToString();
-            keyb18.AssignKey(tmp);
+            keyb18.AssignKey(hotkey18.SelectedItem.ToString());
         }
 
         private void hotkey19_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1926,8 +1848,7 @@ namespace brimeNia
             {
                 activate19.Enabled = true;
             }
-            string tmp = hotkey19.SelectedItem.ToString();
-            keyb19.AssignKey(tmp);
+            keyb19.AssignKey(hotkey19.SelectedItem.ToString());
         }
 
         private void hotkey20_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1936,8 +1857,7 @@ namespace brimeNia
             {
                 activate20.Enabled = true;
             }
-            string tmp = hotkey20.SelectedItem.ToString();
-            keyb20.AssignKey(tmp);
+            keyb20.AssignKey(hotkey20.SelectedItem.ToString());
         }
 
         private void open_project_Click(object sender, System.EventArgs e)
