@@ -113,8 +113,8 @@ namespace brimeNia
         /// not the current directory. A dialog changing directory therefore does not move the
         /// settings file.
         /// </summary>
-        public static string prog_path = Application.StartupPath.ToString();
-		public static string FileSettingPath = Application.StartupPath.ToString() + "\\keybinder_settings.ini";
+        public static string prog_path = Application.StartupPath;
+		public static string FileSettingPath = Application.StartupPath + "\\keybinder_settings.ini";
 
 		private System.Windows.Forms.ToolStrip toolStrip1;
 		private System.Windows.Forms.ToolStripButton new_project;
@@ -1262,8 +1262,7 @@ namespace brimeNia
                 IniFile ini = new IniFile(FileSettingPath);
 
                 //read window title string
-                string teststr = ""; //test string buffer
-                teststr = ini.IniReadValue("Settings", wintitle_key).ToString();
+                string teststr = ini.IniReadValue("Settings", wintitle_key);
                 // An empty value leaves KeyHook.WindowTitle as it was. ALL_WINDOWS is matched in
                 // any letter case, and that string is also stored as the title.
                 if(teststr != "")
@@ -1278,9 +1277,8 @@ namespace brimeNia
                     }
                 }
 
-                bool isEnable = false;
                 //read hotkey setting
-                isEnable = StringToBool(ini.IniReadValue("Settings", hk_enable_key).ToString());
+                bool isEnable = StringToBool(ini.IniReadValue("Settings", hk_enable_key));
                 // Any value other than TRUE in any letter case, including an empty one, stops the
                 // hook started in Form1_Load and gives the toggle button its off colour. There is
                 // no branch that starts the hook, so a true value keeps the running state from
@@ -1294,7 +1292,7 @@ namespace brimeNia
                 }
 
                 //read minimize setting
-                isEnable = StringToBool(ini.IniReadValue("Settings", min_window_key).ToString());
+                isEnable = StringToBool(ini.IniReadValue("Settings", min_window_key));
                 // Only TRUE in any case minimizes. Setting WindowState during Load makes the form
                 // first appear minimized.
                 if(isEnable)
@@ -1303,7 +1301,7 @@ namespace brimeNia
                 }
 
                 //read loadfile setting
-                teststr = ini.IniReadValue("Settings", loadfile_key).ToString();
+                teststr = ini.IniReadValue("Settings", loadfile_key);
                 // An empty FileStartPath skips loading. load_sav reports and catches its own
                 // failures, so a bad start-up file does not reach the catch here and does not
                 // rewrite the settings.
@@ -1876,7 +1874,7 @@ namespace brimeNia
             {
                 // The existence and format checks happen inside load_sav. A cancelled dialog
                 // changes nothing.
-                load_sav(openFile.FileName.ToString());
+                load_sav(openFile.FileName);
             }
         }
 
@@ -1893,7 +1891,7 @@ namespace brimeNia
 
             if(savefiledialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                save_ini(savefiledialog.FileName.ToString());
+                save_ini(savefiledialog.FileName);
             }
         }
 
@@ -1989,14 +1987,13 @@ namespace brimeNia
                     return;
                 }
                 IniFile ini = new IniFile(filepath);
-                string buffstring = "";
 
                 //test read of hotkey 1.....if its an empty string, it must not exist or not be compatible
-                buffstring = ini.IniReadValue("HotKey","Key1");
+                string buffstring = ini.IniReadValue("HotKey","Key1");
                 // Only Key1 is probed. This check runs before ResetEverything, so a file without
                 // Key1 is rejected while the current bindings stay as they are. Once the reset
                 // below has run, a later failure leaves a mix of loaded rows and cleared defaults.
-                if(buffstring.ToString() == "")
+                if(buffstring == "")
                 {
                     MessageBox.Show("Unable to load ini file");
                     return;
